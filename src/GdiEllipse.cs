@@ -1,0 +1,34 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace PdfEditer
+{
+	/// <summary>
+	/// An outlined ellipse fitted to Bounds, so InitBounds has nothing to compute.
+	/// </summary>
+	public class GdiEllipse : GdiObj
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public GdiEllipse() => GdiType = GdiObjTypes.Ellipse;
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public override void InitBounds()
+		{
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public override string GetDesctript() => "椭圆 -> 区域：" + Bounds.ToString();
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public override bool IsValid() => Bounds.Width >= 1 && Bounds.Height >= 1;
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public override void DrawTo(Graphics g, int x, int y, int flag)
+		{
+			Pen p = new Pen(Color, Thick);
+			p.DashStyle = Dash;
+			// The ellipse is fitted inside Bounds moved by the given offset.
+			g.DrawEllipse(p, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using PdfEditer;
+
+namespace PdfEditer
+{
+    public partial class MainForm
+    {
+
+        /// <summary>
+        /// scMain divides the editor from the page and object lists; scLeft's panels are collapsed
+        /// by the View menu handlers.
+        /// </summary>
+        private SplitContainer scMain;
+        private SplitContainer scLeft;
+
+        private Panel pnLeft;
+        private Panel pnPages;
+        private Panel pnEditer;
+        private Panel pnObjs;
+
+    }
+
+}

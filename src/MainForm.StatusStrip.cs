@@ -1,0 +1,23 @@
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using PdfEditer;
+
+namespace PdfEditer
+{
+    public partial class MainForm
+    {
+
+        private StatusStrip ssMain;
+        /// <summary>
+        /// Public so other classes can report progress and status through the main form.
+        /// </summary>
+        public ToolStripProgressBar tspbMain;
+        
+        public ToolStripStatusLabel tslbInfo;
+        public ToolStripStatusLabel tslbPage;
+        public ToolStripStatusLabel tslbLocation;
+        public ToolStripStatusLabel tslbPageSize;
+
+    }
+}
