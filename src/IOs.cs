@@ -10,6 +10,10 @@ namespace PdfEditer
         public static string AppPath = System.Windows.Forms.Application.StartupPath;
         public static string ImgPath = AppPath+@"\Img";
         /// <summary>
+        /// The program's own folder; a save over the open file is written here first.
+        /// </summary>
+        public static string RootPath = AppPath;
+        /// <summary>
         /// Relative to the current drive root, not to AppPath; the folder is deleted recursively
         /// each time a file is opened.
         /// </summary>

@@ -232,7 +232,7 @@ namespace PdfEditer
             Dock = DockStyle.Fill;
             PageIndex = -1;
             Page = null;
-            BackImg = PageImages.GetImgWelcome();
+            BackImg = IOs.GetImgWelcome();
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace PdfEditer
                     Pool.CurGdi.Bounds.Height = th;//设置新高
                     PntSv = e.Location;//设置新的按压点
                     pbMap.Invalidate();//刷新
-                    Pool.Info = "图形[" + Pool.CurGdi.ID + "]尺寸调节至：" + Pool.CurGdi.Bounds.ToString();
+                    Pool.Info = "图形[" + Pool.CurGdi.Id + "]尺寸调节至：" + Pool.CurGdi.Bounds.ToString();
                 }
                 else if (FlagPress == 2)//位置调节
                 {
@@ -445,7 +445,7 @@ namespace PdfEditer
                     }
                     PntSv = e.Location;//设置新的按压点
                     pbMap.Invalidate();//刷新
-                    Pool.Info = "图形[" + Pool.CurGdi.ID + "]尺寸调节至：" + Pool.CurGdi.Bounds.ToString();
+                    Pool.Info = "图形[" + Pool.CurGdi.Id + "]尺寸调节至：" + Pool.CurGdi.Bounds.ToString();
                 }
                 else if (FlagPress == 3)//重新选定对象
                 {
@@ -484,7 +484,7 @@ namespace PdfEditer
                                 break;
                         }
                         pbMap.Invalidate();//刷新
-                        Pool.Info = "绘制图形[" + CurGO.ID + "]至：" + CurGO.GetDesctript();
+                        Pool.Info = "绘制图形[" + CurGO.Id + "]至：" + CurGO.GetDesctript();
                     }
                 }
             }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Operate;
 
 namespace PdfEditer
 {
@@ -75,7 +74,7 @@ namespace PdfEditer
 
                 // The placeholder goes in first so it lands at image index 0; a 1x1 bitmap stands
                 // in when none is returned.
-                Bitmap map = PageImages.GetImgPage();
+                Bitmap map = IOs.GetImgPage();
                 if (map == null)
                     imgList.Images.Add(new Bitmap(1, 1));
                 else

@@ -31,6 +31,10 @@ namespace PdfEditer
         public static ObjListCtl ObjLsCtl;
         public static EditCtl EditerCtl;
         public static StringFormat sfCenter = new StringFormat();
+        /// <summary>
+        /// Fixed file name of the PDF that a rotation or a save over the open file is written to.
+        /// </summary>
+        public static string IMG_REG = "PdfEditer.pdf";
 
         /// <summary>
         /// Switching tool drops the selection first, so the thickness and colour presets below
@@ -105,7 +109,7 @@ namespace PdfEditer
                 if (Pool.ObjLsCtl != null)
                     Pool.ObjLsCtl.LoadPage(value);
                 if(Pool.PageLsCtl!=null)
-                    Pool.PageLsCtl.UpdSlt();
+                    Pool.PageLsCtl.SyncSelection();
                 // Shown one-based: index 0 of 12 pages reads "1/12".
                 Pool.MainFrm.tslbPage.Text = value+1 +"/"+ Pool.CurPageCount;
                 SizeF sf = PdfRenderer.GetPageSizeF(Pool.CurPageIdx);

@@ -40,9 +40,19 @@ namespace PdfEditer
             return p;
         }
 
+        /// <summary>
+        /// The image as iTextSharp takes it: the bitmap saved as PNG.
+        /// </summary>
+        private static iTextSharp.text.Image GetPngInstance(System.Drawing.Image image)
+        {
+            MemoryStream ms = new MemoryStream();
+            image.Save(ms, ImageFormat.Png);
+            return iTextSharp.text.Image.GetInstance(ms.ToArray());
+        }
+
         public static void WriteImage(PdfContentByte cb, Rectangle ps, GdiImage gdi)
         {
-            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(gdi.Image, ImageFormat.Png);
+            iTextSharp.text.Image img = GetPngInstance(gdi.Image);
             Rectangle p = CnvtCoord(ps, gdi.Bounds);
             img.ScaleAbsolute(p.Width, p.Height);
             img.SetAbsolutePosition(p.Left, p.Bottom);
@@ -122,7 +132,7 @@ namespace PdfEditer
         public static void WriteText(PdfContentByte cb, Rectangle ps, GdiText txt)
         {
             // Text is placed as a rendered picture, not as PDF text.
-            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(txt.GetImage(), ImageFormat.Png);
+            iTextSharp.text.Image img = GetPngInstance(txt.GetImage());
             Rectangle p = CnvtCoord(ps, txt.Bounds);
             img.ScaleAbsolute(p.Width, p.Height);
             img.SetAbsolutePosition(p.Left, p.Bottom);
@@ -140,8 +150,8 @@ namespace PdfEditer
 
                     // Stroke and fill share the object's color; the fill is what the brush squares
                     // use.
-                    cb.SetColorStroke(new iTextSharp.text.Color(obj.Color));
-                    cb.SetColorFill(new iTextSharp.text.Color(obj.Color));
+                    cb.SetColorStroke(new BaseColor(obj.Color));
+                    cb.SetColorFill(new BaseColor(obj.Color));
                     cb.SetLineWidth(obj.Thick / FV);
                     // Dash state stays on cb across objects and pages, so solid objects reset it.
                     // Every non-solid style gets the same pattern.
