@@ -87,6 +87,9 @@ namespace PdfEditer
             // Every relayout puts the page back at the top-left before the bars are synced.
             pcCur.Top = pcCur.Left = 0;
             UpdScroll();
+            // Mono drops the layout that a bar asks for while another layout runs, so a bar shown
+            // from within the nested call is docked here.
+            PerformLayout();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

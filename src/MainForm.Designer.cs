@@ -375,8 +375,7 @@ namespace PdfEditer
             // 
             // scMain.Panel2
             // 
-            this.scMain.Panel2.Controls.Add(this.pnPages);
-            this.scMain.Panel2.Controls.Add(this.pnObjs);
+            this.scMain.Panel2.Controls.Add(this.scLeft);
             this.scMain.Size = new System.Drawing.Size(1264, 507);
             this.scMain.SplitterDistance = 984;
             this.scMain.SplitterWidth = 5;
@@ -394,7 +393,7 @@ namespace PdfEditer
             // 
             // pnObjs
             // 
-            this.pnObjs.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnObjs.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnObjs.Location = new System.Drawing.Point(0, 344);
             this.pnObjs.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.pnObjs.Name = "pnObjs";
@@ -412,18 +411,21 @@ namespace PdfEditer
             // 
             // scLeft
             // 
+            this.scLeft.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scLeft.Panel1.Controls.Add(this.pnPages);
+            this.scLeft.Panel2.Controls.Add(this.pnObjs);
             this.scLeft.Location = new System.Drawing.Point(1065, 81);
             this.scLeft.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.scLeft.Name = "scLeft";
             this.scLeft.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.scLeft.Size = new System.Drawing.Size(200, 421);
-            this.scLeft.SplitterDistance = 200;
+            this.scLeft.SplitterDistance = 344;
             this.scLeft.SplitterWidth = 5;
             this.scLeft.TabIndex = 0;
             // 
             // bgWork
             // 
-            this.bgWork.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWork_DoWork);
+            this.bgWork.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWork_DoWorkOnUI);
             this.bgWork.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgWork_RunWorkerCompleted);
             // 
             // tsbtOpen
@@ -704,7 +706,6 @@ namespace PdfEditer
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1264, 612);
             this.Controls.Add(this.scMain);
-            this.Controls.Add(this.scLeft);
             this.Controls.Add(this.pnLeft);
             this.Controls.Add(this.ssMain);
             this.Controls.Add(this.tsMain);

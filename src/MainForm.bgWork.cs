@@ -16,5 +16,15 @@ namespace PdfEditer
         private int bgWorkFlag = 0;
         private System.ComponentModel.BackgroundWorker bgWork;
 
+        /// <summary>
+        /// bgWork_DoWork works on the form's controls, which belong to the UI thread (a control
+        /// whose window is made on the worker is never painted), so the worker hands it to that
+        /// thread.
+        /// </summary>
+        private void bgWork_DoWorkOnUI(object sender, DoWorkEventArgs e)
+        {
+            this.Invoke(new DoWorkEventHandler(this.bgWork_DoWork), sender, e);
+        }
+
     }
 }

@@ -580,7 +580,7 @@ namespace PdfEditer
                         // The watermark goes at (100, 100) at the image's own size and is added to
                         // the other pages as well as the current one.
                         GdiImage gdiImage = new GdiImage();
-                        gdiImage.Image = new Bitmap(IOs.AppPath + @"\PDF_Eraser\PDFEraser\bin\Release\未注册.pdf");
+                        gdiImage.Image = new Bitmap(IOs.AppPath + @"/PDF_Eraser/PDFEraser/bin/Release/未注册.pdf");
                         gdiImage.Bounds.Size = gdiImage.Image.Size;
                         gdiImage.Bounds.Location = new Point(100, 100);
                         Pool.AddToOtherPage(gdiImage);
@@ -686,10 +686,10 @@ namespace PdfEditer
             this.tsmiViewPage.Checked = !this.tsmiViewPage.Checked;
 
             if (!this.tsmiViewPage.Checked && !this.tsmiViewObj.Checked)
-                this.scMain.Panel1Collapsed = true;
+                this.scMain.Panel2Collapsed = true;
             else
             {
-                this.scMain.Panel1Collapsed = false;
+                this.scMain.Panel2Collapsed = false;
                 this.scLeft.Panel2Collapsed = !this.tsmiViewObj.Checked;
                 this.scLeft.Panel1Collapsed = !this.tsmiViewPage.Checked;
             }
@@ -701,10 +701,10 @@ namespace PdfEditer
             this.tsmiViewObj.Checked = !this.tsmiViewObj.Checked;
 
             if (!this.tsmiViewPage.Checked && !this.tsmiViewObj.Checked)
-                this.scMain.Panel1Collapsed = true;
+                this.scMain.Panel2Collapsed = true;
             else
             {
-                this.scMain.Panel1Collapsed = false;
+                this.scMain.Panel2Collapsed = false;
                 this.scLeft.Panel2Collapsed = !this.tsmiViewObj.Checked;
                 this.scLeft.Panel1Collapsed = !this.tsmiViewPage.Checked;
             }
