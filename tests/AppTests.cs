@@ -32,9 +32,7 @@ namespace PdfEditer.Tests
             Assert.True(File.Exists(Ui.Htlib));
 
             // The regenerated file does not hold the accepted line: the next start is unregistered.
-            f = new MainForm();
-            f.Show();
-            Ui.Idle(f);
+            f = Ui.Start(withHtlib: null);
             Assert.EndsWith(" 未注册", f.Text);
             Assert.False(IOs.zhuce);
             Assert.True(Ui.Get<ToolStripMenuItem>(f, "RegMenu").Available);

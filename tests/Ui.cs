@@ -34,13 +34,14 @@ namespace PdfEditer.Tests
         }
 
         /// <summary>
-        /// Opens the main window; the Htlib file holds an unregistered line, as after a first start.
+        /// Opens the main window; the Htlib file holds an unregistered line, as after a first start
+        /// (false: no Htlib file; null: the file is left as it is).
         /// </summary>
-        public static MainForm Start(bool withHtlib = true)
+        public static MainForm Start(bool? withHtlib = true)
         {
             Stop();
-            if (withHtlib) File.WriteAllText(Htlib, "unregistered\n");
-            else File.Delete(Htlib);
+            if (withHtlib == true) File.WriteAllText(Htlib, "unregistered\n");
+            if (withHtlib == false) File.Delete(Htlib);
             MainForm f = current = new MainForm();
             f.Show();
             if (!f.IsDisposed) Idle(f);
