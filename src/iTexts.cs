@@ -260,8 +260,8 @@ namespace PdfEditer
                 }
 
                 // Edits are drawn after the page content, so they lie on top. They are mapped with
-                // the source page size.
-                WriteEditePage(doc, cb, pageSize, ep);
+                // the size of the page being written, turned for 90 and 270.
+                WriteEditePage(doc, cb, doc.PageSize, ep);
             }
 
             reader.Close();

@@ -125,6 +125,21 @@ namespace PdfEditer.Tests
         }
 
         [Fact]
+        public void AMarkOnATurnedPageIsSavedWhereTheEditorShowedIt()
+        {
+            MainForm f = Ui.Start();
+            Ui.Open(f, Ui.MakePdf("rotatemark.pdf", 1, 300, 400));
+            Ui.Click(f, "tsbtEraserM");
+            Pool.CurColor = Color.Red;
+            Ui.Drag(new Point(100, 60), new Point(200, 60), new Point(300, 60));
+            Ui.Click(f, "tsbtRound90");
+            Ui.Idle(f);
+            Assert.Equal(new SizeF(400, 300), PdfRenderer.GetPageSizeF(0));
+            Color c = PdfRenderer.GetPageImg(0).GetPixel(200, 60);
+            Assert.True(c.R > 200 && c.G < 60 && c.B < 60, "no red mark at (200, 60): " + c);
+        }
+
+        [Fact]
         public void RotatingAllPagesTurnsEachAndSavesOnce()
         {
             MainForm f = Ui.Start();
