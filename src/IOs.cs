@@ -29,9 +29,8 @@ namespace PdfEditer
             string path;
             for (int i = 0; i < ImgTpyes.Length; i++)
             {
-                // The path puts the extension after a backslash, so the file looked for is named
-                // only by the extension inside a folder called name.
-                path = ImgPath  + @"\" + name + @"\" + ImgTpyes[i];
+                // The file is the name with the extension, such as welcome.png, inside ImgPath.
+                path = ImgPath  + @"\" + name + ImgTpyes[i];
                 if (File.Exists(path))
                     return new Bitmap(path);
             }

@@ -349,9 +349,9 @@ namespace PdfEditer
                 {
                     Directory.Delete(IOs.TempPath, true);
                 }
-                if (File.Exists("Copy™"))
+                if (File.Exists(Path.GetTempPath() + "Copy™"))
                 {
-                    File.Delete("Harmony");
+                    File.Delete(Path.GetTempPath() + "Copy™");
                 }
                 base.Dispose();
                 return;

@@ -154,6 +154,7 @@ namespace PdfEditer
                     Graphics g = Graphics.FromImage(map1);
                     g.DrawImage(map, rect);
                     g.Save();
+                    g.Dispose();
 
                     map.Dispose();
 
@@ -261,7 +262,7 @@ namespace PdfEditer
         //---------------------------------------------------------------------------
         private void rb1_CheckedChanged(object sender, EventArgs e)
         {
-            // rb1 checked shows large icons, otherwise Details. Details needs the column refit,
+            // rb1 (缩略) checked shows large icons, otherwise Details (rb2, 详情). Details needs the column refit,
             // icons need thumbnails.
             lvList.View = rb1.Checked ? View.LargeIcon : View.Details;
             if (lvList.View == View.Details)
@@ -331,7 +332,7 @@ namespace PdfEditer
             this.rb2.Name = "rb2";
             this.rb2.Size = new System.Drawing.Size(47, 16);
             this.rb2.TabIndex = 2;
-            this.rb2.Text = "缩略";
+            this.rb2.Text = "详情";
             this.rb2.UseVisualStyleBackColor = true;
             // 
             // rb1
@@ -346,7 +347,7 @@ namespace PdfEditer
             this.rb1.Size = new System.Drawing.Size(59, 16);
             this.rb1.TabIndex = 1;
             this.rb1.TabStop = true;
-            this.rb1.Text = "详情";
+            this.rb1.Text = "缩略";
             this.rb1.UseVisualStyleBackColor = true;
             this.rb1.CheckedChanged += new System.EventHandler(this.rb1_CheckedChanged);
             // 

@@ -284,6 +284,7 @@ namespace PdfEditer
             PdfReader reader = new PdfReader(srcFile);
             // ipage is zero-based; the reader counts pages from 1.
             int iR = reader.GetPageRotation(ipage + 1);
+            reader.Close();
             return iR;
         }
     }

@@ -13,7 +13,11 @@ namespace PdfEditer.Tests
         [Fact]
         public void StartWiresPoolAndTheThreeControls()
         {
+            string welcome = IOs.ImgPath + @"\welcome.png";
+            new System.Drawing.Bitmap(30, 20).Save(welcome, System.Drawing.Imaging.ImageFormat.Png);
             MainForm f = Ui.Start();
+            File.Delete(welcome);
+            Assert.Equal(new System.Drawing.Size(30, 20), Ui.Get<PageEditCtl>(Pool.EditerCtl, "pcCur").BackImg.Size);
             Assert.Same(f, Pool.MainFrm);
             Assert.Same(Pool.EditerCtl, Ui.Get<Panel>(f, "pnEditer").Controls.Cast<Control>().Single());
             Assert.Same(Pool.PageLsCtl, Ui.Get<Panel>(f, "pnPages").Controls.Cast<Control>().Single());

@@ -70,7 +70,7 @@ namespace PdfEditer.Tests
             Assert.Equal("2/2", Status(f, "tslbPage"));
             Assert.Null(PdfRenderer.GetPageImg(2));
 
-            Ui.Get<RadioButton>(Pool.PageLsCtl, "rb1").Checked = true;
+            Ui.All(Pool.PageLsCtl).OfType<RadioButton>().Single(r => r.Text == "缩略").Checked = true;
             Ui.Pump();
             Assert.Equal(View.LargeIcon, PageList().View);
             Assert.All(PageList().Items.Cast<ListViewItem>(), i => Assert.True(i.ImageIndex > 0));
