@@ -12,7 +12,7 @@ namespace PdfEditer
     {
         /// <summary>
         /// Pixels per scroll-bar step, recomputed in UpdLayout as two thirds of the panel's smaller
-        /// side.
+        /// side, and at least 1.
         /// </summary>
         public int ScrollDis = 100;
         /// <summary>
@@ -57,6 +57,8 @@ namespace PdfEditer
             int temp = pnMap.Height * 2 / 3;
             int temp2 = pnMap.Width * 2 / 3;
             ScrollDis = temp > temp2 ? temp2 : temp;
+            // A panel under two pixels on a side, as when the window is minimised, would give 0.
+            if (ScrollDis < 1) ScrollDis = 1;
 
             if(pcCur.Height > pnMap.Height)
             {
@@ -196,7 +198,8 @@ namespace PdfEditer
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void pcCur_MouseUp(object sender, MouseEventArgs e)
         {
-            if (Pool.CtlType == UserCtlType.Move && (Pool.CurGdi == null || !Pool.CurGdi.Bounds.Contains(e.Location)))
+            // Ends the drag even when the button is released over the selected mark.
+            if (Pool.CtlType == UserCtlType.Move)
                 MouseDownPoint = new Point(-1, -1);
         }
 

@@ -29,6 +29,7 @@ namespace PdfEditer
 			p.DashStyle = Dash;
 			// The ellipse is fitted inside Bounds moved by the given offset.
 			g.DrawEllipse(p, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+			p.Dispose();
 		}
 	}
 }

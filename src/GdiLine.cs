@@ -30,6 +30,7 @@ namespace PdfEditer
 			Pen p = new Pen(Color, Thick);
 			p.DashStyle = Dash;
 			g.DrawLine(p, new Point(Start.X + x, Start.Y + y), new Point(End.X + x, End.Y + y));
+			p.Dispose();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -37,6 +37,7 @@ namespace PdfEditer
 			// Shifts drawing by minus the box origin so the mark lands at the image's top-left.
 			DrawTo(g, -Bounds.X, -Bounds.Y, 0);
 			g.Save();
+			g.Dispose();
 			return img;
 		}
 	}

@@ -31,8 +31,8 @@ namespace PdfEditer
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void InitBounds()
 		{
-			// Removes every repeated point, not only neighbours, keeping the first copy; this is
-			// quadratic in the point count.
+			// Removes a point that repeats the one before it, keeping the first copy; a stroke that
+			// crosses or comes back to an earlier point keeps that point.
 			for(int i = 0; i < Points.Count; i++)
 			{
 				for(int j = i + 1; j < Points.Count; j++)
@@ -42,6 +42,7 @@ namespace PdfEditer
 						Points.RemoveAt(j);
 						j--;
 					}
+					else break;
 				}
 			}
 			switch (PointType)
@@ -93,12 +94,14 @@ namespace PdfEditer
 						Pen p2 = new Pen(Color, Thick);
 						p2.DashStyle = Dash;
 						g.DrawLines(p2, ps2);
+						p2.Dispose();
 					}
 					break;
 				case GdiPointTypes.Brush:
 					SolidBrush sb = new SolidBrush(Color);
 					for (int i = 0; i < Points.Count; i++)
 						g.FillRectangle(sb, new Rectangle(Points[i].X + x - (int)Thick / 2, Points[i].Y + y - (int)Thick / 2, (int)Thick, (int)Thick));
+					sb.Dispose();
 					break;
 			}
 		}

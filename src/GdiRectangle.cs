@@ -30,6 +30,7 @@ namespace PdfEditer
 			// Draws the outline on Bounds moved by the given offset, in the stored pen colour,
 			// width and dash.
 			g.DrawRectangle(p, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+			p.Dispose();
 		}
 	}
 }

@@ -32,13 +32,15 @@ namespace PdfEditer
 				Pen p = new Pen(Color.FromArgb(128, 0, 0, 0), 1);
 				p.DashStyle = DashStyle.DashDot;
 				g.DrawRectangle(p, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+				p.Dispose();
 			}
 			if (!string.IsNullOrEmpty(Text))
 			{
 				g.TextRenderingHint = TextRenderingHint.AntiAlias;
 				// Passing a rectangle makes DrawString wrap at Bounds width and clip at its
 				// height.
-				g.DrawString(Text, Font, new SolidBrush(Color), new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
+				using (SolidBrush b = new SolidBrush(Color))
+					g.DrawString(Text, Font, b, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
 			}
 		}
 

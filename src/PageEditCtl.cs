@@ -131,6 +131,7 @@ namespace PdfEditer
                 Graphics g = Graphics.FromImage(bo);
                 g.DrawImage(bt, rect);
                 g.Save();
+                g.Dispose();
                 bt.Dispose();
                 // The thumbnail bitmap is handed to the page list and not disposed here; only the
                 // full-size snapshot is released.
@@ -213,9 +214,8 @@ namespace PdfEditer
         {
             if (Page != null)
             {
-                // The remainder keeps the sign of the sum: 270 + 90 gives 0, while 0 - 90 gives
-                // -90.
-                Page.Around = (Page.Around + val) % 360;
+                // 360 is added before the remainder, so 270 + 90 gives 0 and 0 - 90 gives 270.
+                Page.Around = (Page.Around + val + 360) % 360;
                 // Reloading renders a fresh image, so the rotation always starts from the
                 // unrotated page instead of adding to the last one.
                 LoadPage(PageIndex);
@@ -586,13 +586,13 @@ namespace PdfEditer
                 {
                     // Resizable objects get a light green fill and a red handle with a blue
                     // border. Objects that can only move get a light red fill.
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(50, Color.Lime)), obj.Bounds);
-                    g.FillRectangle(new SolidBrush(Color.Red), new Rectangle(obj.Bounds.Right - GdiObj.HandSize, obj.Bounds.Bottom - GdiObj.HandSize, GdiObj.HandSize, GdiObj.HandSize));
-                    g.DrawRectangle(new Pen(Color.Blue, 1), new Rectangle(obj.Bounds.Right - GdiObj.HandSize, obj.Bounds.Bottom - GdiObj.HandSize, GdiObj.HandSize, GdiObj.HandSize));
+                    using (SolidBrush b = new SolidBrush(Color.FromArgb(50, Color.Lime))) g.FillRectangle(b, obj.Bounds);
+                    using (SolidBrush b = new SolidBrush(Color.Red)) g.FillRectangle(b, new Rectangle(obj.Bounds.Right - GdiObj.HandSize, obj.Bounds.Bottom - GdiObj.HandSize, GdiObj.HandSize, GdiObj.HandSize));
+                    using (Pen hp = new Pen(Color.Blue, 1)) g.DrawRectangle(hp, new Rectangle(obj.Bounds.Right - GdiObj.HandSize, obj.Bounds.Bottom - GdiObj.HandSize, GdiObj.HandSize, GdiObj.HandSize));
                 }
                 else
                 {
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(50, Color.Red)), obj.Bounds);
+                    using (SolidBrush b = new SolidBrush(Color.FromArgb(50, Color.Red))) g.FillRectangle(b, obj.Bounds);
                 }
             }
             const int min = 50;
@@ -606,6 +606,7 @@ namespace PdfEditer
             Pen p = new Pen(Color.Blue, 1);
             p.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
             g.DrawRectangle(p, rect);
+            p.Dispose();
         }
 
         /// <summary>
@@ -644,7 +645,8 @@ namespace PdfEditer
                         // which is safe only because nothing is drawn after the switch.
                         Rectangle rect = new Rectangle(Pool.CurLocation.X - 50, Pool.CurLocation.Y - 50, 100, 100);
                         g.DrawRectangle(p, rect);
-                        g.DrawString("设置位置", Font, new SolidBrush(Color.Blue), rect, Pool.sfCenter);
+                        p.Dispose();
+                        using (SolidBrush b = new SolidBrush(Color.Blue)) g.DrawString("设置位置", Font, b, rect, Pool.sfCenter);
                         return;
                     case UserCtlType.DrawBrush:
                     case UserCtlType.DrawRubber:
@@ -654,9 +656,10 @@ namespace PdfEditer
                         // colour at half opacity. For example, thickness 10 at (100,100) gives
                         // (95,95,10,10).
                         Rectangle tRc = new Rectangle(Pool.CurLocation.X - Pool.CurThick / 2, Pool.CurLocation.Y - Pool.CurThick / 2, Pool.CurThick, Pool.CurThick);
-                        e.Graphics.FillRectangle(new SolidBrush(bc), tRc);
+                        using (SolidBrush b = new SolidBrush(bc)) e.Graphics.FillRectangle(b, tRc);
                         Pen pb = new Pen(Color.Black, 1);
                         e.Graphics.DrawRectangle(pb, tRc);
+                        pb.Dispose();
                         break;
                 }
             }

@@ -279,11 +279,12 @@ namespace PdfEditer
         }
         /// <summary>
         /// Removes the object from every page, since a repeated object sits in several pages'
-        /// lists.
+        /// lists, and from the repeat list that pages opened later take their objects from.
         /// </summary>
         public static void DelObj(PdfObj obj)
         {
             if (Pool.CurObj == obj) Pool.CurObj = null;
+            Pool.ShowAtOtherList.Remove(obj);
             for (int i = 0; i < Pool.EditPageList.Count; i++)
                 Pool.EditPageList[i].Objs.Remove(obj);
             if(Pool.ObjLsCtl!=null)Pool.ObjLsCtl.DelObj(obj);

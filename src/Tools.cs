@@ -87,8 +87,12 @@ namespace PdfEditer
             Pen p = new Pen(Color.Black, thick);
             p.DashStyle = Pool.CurDash;
             g.DrawLine(p, new Point(2, yLine), new Point(b.Width - 4, yLine));
-            g.DrawString(thick+" px", new Font("宋体", 10), new SolidBrush(Color.Black), new RectangleF(0, 2, b.Width, b.Height/2), Pool.sfCenter);
+            p.Dispose();
+            using (Font f = new Font("宋体", 10))
+            using (SolidBrush sb = new SolidBrush(Color.Black))
+                g.DrawString(thick+" px", f, sb, new RectangleF(0, 2, b.Width, b.Height/2), Pool.sfCenter);
             g.Save();
+            g.Dispose();
             return b;
         }
         public static Bitmap GetColorImg(Color clr)
@@ -96,9 +100,13 @@ namespace PdfEditer
             Bitmap b = new Bitmap(64, 32);
             Graphics g = Graphics.FromImage(b);
             // Small colour swatch centred horizontally under the label.
-            g.FillRectangle(new SolidBrush(clr), new Rectangle((b.Width - b.Height / 2 + 4) / 2, b.Height / 2 + 2, b.Height / 2 - 4, b.Height / 2 - 4));
-            g.DrawString("颜 色", new Font("宋体", 10), new SolidBrush(Color.Black), new RectangleF(0, 2, b.Width, b.Height/2), Pool.sfCenter);
+            using (SolidBrush cb = new SolidBrush(clr))
+                g.FillRectangle(cb, new Rectangle((b.Width - b.Height / 2 + 4) / 2, b.Height / 2 + 2, b.Height / 2 - 4, b.Height / 2 - 4));
+            using (Font f = new Font("宋体", 10))
+            using (SolidBrush sb = new SolidBrush(Color.Black))
+                g.DrawString("颜 色", f, sb, new RectangleF(0, 2, b.Width, b.Height/2), Pool.sfCenter);
             g.Save();
+            g.Dispose();
             return b;
         }
         public static Bitmap GetFontImg(Font ft)
@@ -107,8 +115,11 @@ namespace PdfEditer
             Graphics g = Graphics.FromImage(b);
             // Label shows the family and whole-number size in a fixed small font, keeping only the
             // selected style.
-            g.DrawString(ft.FontFamily.Name + ":" + (int)ft.Size, new Font("宋体", 9, ft.Style), new SolidBrush(Color.Black), new RectangleF(0, 0, b.Width, b.Height), Pool.sfCenter);
+            using (Font f = new Font("宋体", 9, ft.Style))
+            using (SolidBrush sb = new SolidBrush(Color.Black))
+                g.DrawString(ft.FontFamily.Name + ":" + (int)ft.Size, f, sb, new RectangleF(0, 0, b.Width, b.Height), Pool.sfCenter);
             g.Save();
+            g.Dispose();
             return b;
         }
     }

@@ -128,6 +128,11 @@ namespace PdfEditer.Tests
             Ui.Click(f, "tsbtDel");
             Assert.Equal(new PdfObj[] { first }, Pool.CurEditPage.Objs);
             Assert.Equal(new[] { first.GetDesctript() }, ObjRows());
+
+            // A mark shown on other pages is gone from the pages opened after its deletion too.
+            Pool.AddToOtherPage(first);
+            Ui.Click(f, "tsbtDel");
+            Assert.Empty(Pool.GetEditPage(1).Objs);
         }
 
         [Fact]

@@ -101,6 +101,15 @@ namespace PdfEditer.Tests
             Ui.Drag(new Point(100, 400), new Point(100, 300));
             Assert.Equal(-100, pc.Top);
             Assert.Equal(1, bar.Value);
+
+            // A panel under two pixels on a side, as in a minimised window, still has a step: the
+            // size change reaches the handler through the window's messages.
+            System.Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler seen = (s, e) => thrown = e.Exception;
+            Application.ThreadException += seen;
+            map.Size = new Size(1, 1);
+            Application.ThreadException -= seen;
+            Assert.Null(thrown);
         }
 
         [Fact]
@@ -110,6 +119,10 @@ namespace PdfEditer.Tests
             Ui.Open(f, Ui.MakePdf("rotate1.pdf", 2, 300, 400));
             PageList().Items[1].Selected = true;
             Ui.Pump();
+            // A turn back by 90 from upright shows the page at 270.
+            Pool.EditerCtl.AroundAdd(-90);
+            Assert.Equal(new Size(800, 600), PageImage().Size);
+            Pool.EditerCtl.AroundAdd(90);
             Ui.Click(f, "tsbtRound90");
             Ui.Idle(f);
             Assert.EndsWith(Pool.IMG_REG, Pool.CurFile);
