@@ -30,16 +30,12 @@ namespace PdfEditer
 		private System.Windows.Forms.Panel pnMap;
 		private PageEditCtl pcCur;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void UpdPageImage() => pcCur.UpdPageImage();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void UpdPage() => pcCur.UpdPage();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void UpdCursor() => pcCur.UpdCursor();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void UpdScroll()
         {
             UserCtl = false;
@@ -50,7 +46,6 @@ namespace PdfEditer
             UserCtl = true;
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void UpdLayout()
         {
             // With a 640x479 panel this gives 426 and 319, so a step is 319 pixels.
@@ -94,38 +89,31 @@ namespace PdfEditer
             PerformLayout();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void AroundAdd(int val)
         {
             pcCur.AroundAdd(val);
             UpdLayout();
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void LoadPage(int page)
         {
             pcCur.LoadPage(page);
             UpdLayout();
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void LoadWelcome() => pcCur.LoadWelcome();
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void LoadFile(string file)
         {
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public EditCtl()
         {
             InitializeComponent();
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void pnMap_SizeChanged(object sender, EventArgs e) => UpdLayout();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void vsBar_Scroll(object sender, ScrollEventArgs e)
         {
             if (UserCtl)
@@ -139,7 +127,6 @@ namespace PdfEditer
             }
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void hsBar_Scroll(object sender, ScrollEventArgs e)
         {
             if (UserCtl)
@@ -155,11 +142,9 @@ namespace PdfEditer
 		/// </summary>
 		public bool IsMouseDown
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get => MouseDownPoint.X != -1 || MouseDownPoint.Y != -1;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void pcCur_MouseDown(object sender, MouseEventArgs e)
         {
             // A drag starts only in Move mode and only when the press is not on the selected mark.
@@ -167,7 +152,6 @@ namespace PdfEditer
                 MouseDownPoint = e.Location;
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void pcCur_MouseMove(object sender, MouseEventArgs e)
         {
             if (Pool.CtlType == UserCtlType.Move && (Pool.CurGdi == null || !Pool.CurGdi.Bounds.Contains(e.Location)) && IsMouseDown)
@@ -195,7 +179,6 @@ namespace PdfEditer
             }
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void pcCur_MouseUp(object sender, MouseEventArgs e)
         {
             // Ends the drag even when the button is released over the selected mark.
@@ -203,7 +186,6 @@ namespace PdfEditer
                 MouseDownPoint = new Point(-1, -1);
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -213,7 +195,6 @@ namespace PdfEditer
             base.Dispose(disposing);
         }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
 			this.vsBar = new System.Windows.Forms.VScrollBar();

@@ -8,21 +8,16 @@ namespace PdfEditer
 	/// </summary>
 	public class GdiEllipse : GdiObj
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public GdiEllipse() => GdiType = GdiObjTypes.Ellipse;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void InitBounds()
 		{
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string GetDesctript() => "椭圆 -> 区域：" + Bounds.ToString();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override bool IsValid() => Bounds.Width >= 1 && Bounds.Height >= 1;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void DrawTo(Graphics g, int x, int y, int flag)
 		{
 			Pen p = new Pen(Color, Thick);

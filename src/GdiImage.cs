@@ -10,18 +10,14 @@ namespace PdfEditer
 		public Bitmap Image = null;
 		public string File = null;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public GdiImage() => GdiType = GdiObjTypes.Image;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void InitBounds()
 		{
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string GetDesctript() => "图片 -> 文件：" + File + ", " + Bounds.ToString();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void DrawTo(Graphics g, int x, int y, int flag)
 		{
 			// Without a loaded image nothing is drawn, and IsValid then returns false.
@@ -29,7 +25,6 @@ namespace PdfEditer
 				g.DrawImage(Image, new Rectangle(Bounds.X + x, Bounds.Y + y, Bounds.Width, Bounds.Height));
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override bool IsValid() => Image != null;
 	}
 }

@@ -10,7 +10,6 @@ namespace PdfEditer
 		public Point Start = new Point();
 		public Point End = new Point();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public GdiLine()
 		{
 			GdiType = GdiObjTypes.Line;
@@ -18,13 +17,10 @@ namespace PdfEditer
 			CanMove = false;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void InitBounds() => Bounds = Tools.GenRectangle(Start, End);
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string GetDesctript() => "线条 -> " + Start.ToString() + ", " + End.ToString();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void DrawTo(Graphics g, int x, int y, int flag)
 		{
 			Pen p = new Pen(Color, Thick);
@@ -33,13 +29,11 @@ namespace PdfEditer
 			p.Dispose();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override bool IsValid() => Start != End;
 
 		/// <summary>
 		/// Moves both ends by the same amount; Bounds stays as it was until InitBounds runs again.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void OffSet(int x, int y)
 		{
 			Start.X += x;

@@ -28,7 +28,6 @@ namespace PdfEditer
 
 		public abstract bool IsValid();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Bitmap GetImage()
 		{
 			// Bounds must have positive width and height here, or the Bitmap constructor throws.

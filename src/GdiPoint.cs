@@ -11,7 +11,6 @@ namespace PdfEditer
 		public GdiPointTypes PointType = GdiPointTypes.Pen;
 		public List<Point> Points = new List<Point>();
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public GdiPoint()
 		{
 			GdiType = GdiObjTypes.Points;
@@ -21,14 +20,12 @@ namespace PdfEditer
 			CanMove = false;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void OffSet(int x, int y)
 		{
 			for (int i = 0; i < Points.Count; i++)
 				Points[i] = new Point(Points[i].X + x, Points[i].Y + y);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void InitBounds()
 		{
 			// Removes a point that repeats the one before it, keeping the first copy; a stroke that
@@ -68,7 +65,6 @@ namespace PdfEditer
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string GetDesctript()
 		{
 			switch (PointType)
@@ -79,7 +75,6 @@ namespace PdfEditer
 			return "ERROR";
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void DrawTo(Graphics g, int x, int y, int flag)
 		{
 			switch (PointType)
@@ -106,7 +101,6 @@ namespace PdfEditer
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override bool IsValid()
 		{
 			switch (PointType)

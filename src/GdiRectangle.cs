@@ -8,21 +8,16 @@ namespace PdfEditer
 	/// </summary>
 	public class GdiRectangle : GdiObj
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public GdiRectangle() => GdiType = GdiObjTypes.Rectangle;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void InitBounds()
 		{
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string GetDesctript() => "矩形 -> 区域：" + Bounds.ToString() ;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override bool IsValid() => Bounds.Width >= 1 && Bounds.Height >= 1;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void DrawTo(Graphics g, int x, int y, int flag)
 		{
 			Pen p = new Pen(Color, Thick);

@@ -1,8 +1,5 @@
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.ComponentModel;
-using PdfEditer;
 
 namespace PdfEditer
 {

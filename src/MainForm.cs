@@ -1,22 +1,17 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using PdfEditer;
 
 namespace PdfEditer
 {
     public partial class MainForm
     {
         /// <summary>
-        /// Keeps the constructor a separate, non-inlined frame; it only builds the designer
-        /// controls, and Init does the rest on Load.
+        /// Only builds the designer controls; Init does the rest on Load.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MainForm()
         {
             this.InitializeComponent();
@@ -26,7 +21,6 @@ namespace PdfEditer
         /// Syncs the check marks on the tool buttons and Edit menu items with Pool.CtlType, so
         /// exactly one mode shows as active.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdCtlType()
         {
             ToolStripButton mvbt = this.tsbtMove;
@@ -74,7 +68,6 @@ namespace PdfEditer
         /// <summary>
         /// Refreshes the delete button's Enabled state from the current graphic selection.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdCtlElmt()
         {
             this.tsbtDel.Enabled = Pool.CurGdi != null;
@@ -85,7 +78,6 @@ namespace PdfEditer
         /// Shows or hides the editing tools depending on whether a document is open (Pool.CurFile
         /// not null).
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdCtl()
         {
             ToolStripButton colorbt = this.tsbtColor1;
@@ -115,7 +107,6 @@ namespace PdfEditer
         /// Wires the shared Pool state to this form and its child controls, loads the welcome view,
         /// then reads the local license file.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Init()
         {
             // Pool.MainFrm must be set before the child controls are created, since other code
@@ -197,7 +188,6 @@ namespace PdfEditer
         /// Runs on the worker thread and branches on bgWorkFlag: 1 opens a file, 2 saves to the
         /// path passed as the argument.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void bgWork_DoWork(object sender, DoWorkEventArgs e)
         {
             ToolStrip ts = this.tsMain;
@@ -264,7 +254,6 @@ namespace PdfEditer
         /// Runs on the UI thread after the worker finishes: re-enables the UI and hides the
         /// progress bar.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void bgWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ToolStrip ts = this.tsMain;
@@ -325,7 +314,6 @@ namespace PdfEditer
         /// Init must run before the worker starts because DoWork reads Pool state that Init sets
         /// up.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_Load(object sender, EventArgs e)
         {
             this.Init();
@@ -339,7 +327,6 @@ namespace PdfEditer
         /// Asks for confirmation; on Yes the renderer is closed before the temp folder is deleted,
         /// so its files are released first.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (MessageBox.Show(" 当前文件尚未保存。您确认要退出吗?", "退出", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -364,7 +351,6 @@ namespace PdfEditer
         /// The color, thickness and font handlers change the Pool setting only when the dialog
         /// returns OK.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtColor_Click(object sender, EventArgs e)
         {
             ColorDialog colorDialog = new ColorDialog();
@@ -376,7 +362,6 @@ namespace PdfEditer
             colorDialog.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtThick_Click(object sender, EventArgs e)
         {
             ThickDialog thickDialog = new ThickDialog();
@@ -390,7 +375,6 @@ namespace PdfEditer
             thickDialog.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtFont_Click(object sender, EventArgs e)
         {
             FontDialog fontDialog = new FontDialog();
@@ -402,7 +386,6 @@ namespace PdfEditer
             fontDialog.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearCtlState()
         {
             this.tsbtMove.Checked = false;
@@ -411,7 +394,6 @@ namespace PdfEditer
         /// <summary>
         /// Move mode clears the three eraser buttons, which UpdCtlType does not handle.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtMove_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.Move;
@@ -420,13 +402,11 @@ namespace PdfEditer
             this.tsbtDrawRubber.Checked = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtDrawPoint_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.DrawPen;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtDrawBrush_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.DrawBrush;
@@ -436,7 +416,6 @@ namespace PdfEditer
         /// Eraser mode with the thickness and color already set in Pool, unlike the medium and
         /// large eraser presets.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtDrawRubber_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.Move;
@@ -447,24 +426,20 @@ namespace PdfEditer
             this.tsbtDrawRubber.Checked = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtDrawLine_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.DrawLine;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtDrawRect_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.DrawRect;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtDrawCirle_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.DrawEllipse;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtImage_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.AddImage;
@@ -473,7 +448,6 @@ namespace PdfEditer
             this.tsbtEraserL.Checked = false;
             this.tsbtDrawRubber.Checked = false;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtAddText_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.AddText;
@@ -487,7 +461,6 @@ namespace PdfEditer
         /// MoveLast is called before the check so the object list settles its selection before the
         /// deletion.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtDel_Click(object sender, EventArgs e)
         {
             Pool.ObjLsCtl.MoveLast();
@@ -501,7 +474,6 @@ namespace PdfEditer
         /// <summary>
         /// Toggles whether the current graphic is shown on the other pages as well.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtAddToOther_Click(object sender, EventArgs e)
         {
             if (Pool.CurObj != null)
@@ -518,7 +490,6 @@ namespace PdfEditer
         /// Ignored while the worker is busy, because RunWorkerAsync throws if it is already
         /// running.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtOpen_Click(object sender, EventArgs e)
         {
             if (!this.bgWork.IsBusy)
@@ -560,7 +531,6 @@ namespace PdfEditer
         /// Unregistered users are offered registration and get a watermark image added before the
         /// save starts.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtSave_Click(object sender, EventArgs e)
         {
             if (!IOs.zhuce)
@@ -612,7 +582,6 @@ namespace PdfEditer
         /// Adds iRotate to the rotation of page iPage and refreshes that page's image; it does not
         /// save, the caller does.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void RotateSave(int iPage, int iRotate)
         {
             Pool.EditerCtl.LoadPage(iPage);
@@ -621,7 +590,6 @@ namespace PdfEditer
             Pool.Info = @"正在保存第" + iPage + "页……";
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             Application.Exit();
@@ -631,7 +599,6 @@ namespace PdfEditer
         /// Single-page rotation adds the angle to the loaded page, then saves to the temp file so
         /// the document reloads already rotated.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiAround90_Click(object sender, EventArgs e)
         {
             if (!this.bgWork.IsBusy)
@@ -645,7 +612,6 @@ namespace PdfEditer
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiAround180_Click(object sender, EventArgs e)
         {
             if (!this.bgWork.IsBusy)
@@ -659,7 +625,6 @@ namespace PdfEditer
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiAround270_Click(object sender, EventArgs e)
         {
             if (!this.bgWork.IsBusy)
@@ -673,14 +638,12 @@ namespace PdfEditer
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiViewTool_Click(object sender, EventArgs e)
         {
             this.tsMain.Visible = !this.tsMain.Visible;
             this.tsmiViewTool.Checked = this.tsMain.Visible;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiViewPage_Click(object sender, EventArgs e)
         {
             this.tsmiViewPage.Checked = !this.tsmiViewPage.Checked;
@@ -695,7 +658,6 @@ namespace PdfEditer
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiViewObj_Click(object sender, EventArgs e)
         {
             this.tsmiViewObj.Checked = !this.tsmiViewObj.Checked;
@@ -710,7 +672,6 @@ namespace PdfEditer
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 关于PDF编辑器ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show(@"PDF编辑器™ by Contoso
@@ -721,7 +682,6 @@ All rights reserved.
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtColor_Click_1(object sender, EventArgs e)
         {
             ColorDialog colorDialog = new ColorDialog();
@@ -733,7 +693,6 @@ All rights reserved.
             colorDialog.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtColor1_Click(object sender, EventArgs e)
         {
             ColorDialog colorDialog = new ColorDialog();
@@ -745,7 +704,6 @@ All rights reserved.
             colorDialog.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtThick1_Click(object sender, EventArgs e)
         {
             ThickDialog thickDialog = new ThickDialog();
@@ -759,7 +717,6 @@ All rights reserved.
             thickDialog.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtFont1_Click(object sender, EventArgs e)
         {
             FontDialog fontDialog = new FontDialog();
@@ -771,7 +728,6 @@ All rights reserved.
             fontDialog.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RegMenu_Click(object sender, EventArgs e)
         {
             FrmReg form = new FrmReg();
@@ -782,7 +738,6 @@ All rights reserved.
         /// Rotates every page on the UI thread, then does one background save, so the document
         /// reloads once, not once per page.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void R90AllMenu_Click(object sender, EventArgs e)
         {
             if (!this.bgWork.IsBusy)
@@ -808,7 +763,6 @@ All rights reserved.
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void R180AllMenu_Click(object sender, EventArgs e)
         {
             if (!this.bgWork.IsBusy)
@@ -833,7 +787,6 @@ All rights reserved.
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void R90AllCCWMenu_Click(object sender, EventArgs e)
         {
             if (!this.bgWork.IsBusy)
@@ -863,7 +816,6 @@ All rights reserved.
         /// A Win32Exception with that code is reported to the user; other Win32 errors are not
         /// shown.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void menuWeb_Click(object sender, EventArgs e)
         {
             string url = @"http://www.contoso.example/pdf-eraser/";
@@ -884,7 +836,6 @@ All rights reserved.
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void contactUsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show(@" 王明(Ming Wang) QQ：10000 / 邮箱：contact@contoso.example
@@ -894,7 +845,6 @@ All rights reserved.
         /// <summary>
         /// Preset eraser: paints white at thickness 60. The large preset uses 100.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtEraserM_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.DrawRubber;
@@ -906,7 +856,6 @@ All rights reserved.
             this.tsbtDrawRubber.Checked = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtEraserL_Click(object sender, EventArgs e)
         {
             Pool.CtlType = UserCtlType.DrawRubber;
@@ -920,7 +869,6 @@ All rights reserved.
         /// <summary>
         /// Opens the PDF_Eraser folder beside the executable in the system shell.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbtPage_Click(object sender, EventArgs e)
         {
             string files = Application.StartupPath + "/PDF_Eraser/";

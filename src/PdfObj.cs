@@ -19,13 +19,10 @@ namespace PdfEditer
 
 		public PdfObjTypes PdfType = PdfObjTypes.Base;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public abstract void DrawTo(System.Drawing.Graphics g, int x, int y, int flag);
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void DrawTo(System.Drawing.Graphics g, int flag) => DrawTo(g, 0, 0, flag);
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public PdfObj() => Id = "Obj" + (IDCounter++);
     }
 }
