@@ -23,23 +23,16 @@ namespace PdfEditer
         /// </summary>
         public void UpdCtlType()
         {
-            ToolStripButton mvbt = this.tsbtMove;
-            ToolStripButton drptbt = this.tsbtDrawRubber;
-            ToolStripButton imgbt = this.tsbtAddImage;
-
             // Clears every mode first so that a mode not listed in the switch below leaves nothing
             // checked.
             this.tsbtAddText.Checked = false;
-            imgbt.Checked = false;
-            drptbt.Checked = false;
-            mvbt.Checked = false;
-
-            ToolStripMenuItem mvmi = this.tsmiMove;
-            ToolStripMenuItem imgmi = this.tsmiImage;
+            this.tsbtAddImage.Checked = false;
+            this.tsbtDrawRubber.Checked = false;
+            this.tsbtMove.Checked = false;
 
             this.tsmiText.Checked = false;
-            imgmi.Checked = false;
-            mvmi.Checked = false;
+            this.tsmiImage.Checked = false;
+            this.tsmiMove.Checked = false;
 
             // The drawing modes (pen, brush, line, rect, ellipse) have no case here, so selecting
             // them leaves all these items unchecked.
@@ -80,22 +73,9 @@ namespace PdfEditer
         /// </summary>
         public void UpdCtl()
         {
-            ToolStripButton colorbt = this.tsbtColor1;
-            ToolStripButton rubbersbt = this.tsbtEraserL;
-            ToolStripButton rubberbt = this.tsbtEraserM;
-            ToolStripSeparator ssp2 = this.tssp2;
-            ToolStripSeparator sp3 = this.toolStripSeparator4;
-            ToolStripButton fontbt = this.tsbtFont1;
-            ToolStripButton thickbt = this.tsbtThick1;
-            ToolStripDropDownButton roundbt = this.tsbtRound;
-            ToolStripButton mvbt = this.tsbtMove;
-            ToolStripButton drptbt = this.tsbtDrawRubber;
-            ToolStripButton imgbt = this.tsbtAddImage;
-            ToolStripButton txtbt = this.tsbtAddText;
-            ToolStripSeparator sp2 = this.tssp2;
             // One chained assignment sets every editing tool's Visible from the same condition, so
             // they appear and disappear together.
-            this.tsbtDel.Visible = this.tsbtRound.Visible = this.tsbtThick1.Visible = this.tsbtFont1.Visible = this.toolStripSeparator4.Visible = this.tssp2.Visible = this.tsbtRound.Visible = this.tsbtRound.Visible = this.tsbtColor1.Visible = this.tsbtEraserL.Visible = this.tsbtEraserM.Visible = this.tssp2.Visible = this.tsbtMove.Visible = this.tsbtDrawRubber.Visible = this.tsbtAddImage.Visible = this.tsbtAddText.Visible = this.tssp2.Visible = !(Pool.CurFile == null);
+            this.tsbtDel.Visible = this.tsbtRound.Visible = this.tsbtThick1.Visible = this.tsbtFont1.Visible = this.toolStripSeparator4.Visible = this.tssp2.Visible = this.tsbtColor1.Visible = this.tsbtEraserL.Visible = this.tsbtEraserM.Visible = this.tsbtMove.Visible = this.tsbtDrawRubber.Visible = this.tsbtAddImage.Visible = this.tsbtAddText.Visible = !(Pool.CurFile == null);
             // The page-folder button stays visible even with no document open.
             this.tsbtPage.Visible = true;
             this.tsmmEdit.Enabled = !(Pool.CurFile == null);
@@ -190,9 +170,8 @@ namespace PdfEditer
         /// </summary>
         private void bgWork_DoWork(object sender, DoWorkEventArgs e)
         {
-            ToolStrip ts = this.tsMain;
             this.scMain.Enabled = false;
-            ts.Enabled = false;
+            this.tsMain.Enabled = false;
 
             switch (this.bgWorkFlag)
             {
@@ -256,9 +235,8 @@ namespace PdfEditer
         /// </summary>
         private void bgWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ToolStrip ts = this.tsMain;
             this.scMain.Enabled = true;
-            ts.Enabled = true;
+            this.tsMain.Enabled = true;
             this.tspbMain.Visible = false;
 
             bool flag = false;
